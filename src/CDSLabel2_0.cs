@@ -5,13 +5,14 @@ namespace CDPelteto
 {
   /// <summary>
   /// One line of a version 2 template: its RTF text, colour, font, track bar indent and media mark.
+  /// The font is kept as its invariant string, as Mono's SoapFormatter reads a Font back without its style and unit.
   /// </summary>
   [Serializable]
   public class CDSLabel2_0
   {
     private string    m_LabelRichText = "";
     private Color     m_ForeColor;
-    private Font      m_Font;
+    private string    m_Font;
     private int       m_TrackBar;
     private LabelType m_LabelType;
 
@@ -27,8 +28,8 @@ namespace CDPelteto
     }
     public Font Font
     {
-      get { return m_Font; }
-      set { m_Font = value; }
+      get { return (Font)new FontConverter().ConvertFromInvariantString(m_Font); }
+      set { m_Font = new FontConverter().ConvertToInvariantString(value); }
     }
     public int TrackBar
     {
