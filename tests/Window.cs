@@ -19,9 +19,22 @@ namespace CDPelteto.Tests
       Application.DoEvents();
       return form;
     }
-    public static T Get<T>(Pelteto form, string name)
+    public static T Get<T>(Form form, string name)
     {
-      return (T)typeof(Pelteto).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+      return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+    }
+    /// <summary>
+    /// Sets the printer offsets in the Advanced Settings dialog and closes it with OK or Cancel.
+    /// </summary>
+    public static void SetOffsets(int xAdjust, int yAdjust, string closeButton = "okButton")
+    {
+      using (var settings = new AdvancedSettings())
+      {
+        settings.Show();
+        Get<NumericUpDown>(settings, "xAdjustNumericUpDown").Value = xAdjust;
+        Get<NumericUpDown>(settings, "yAdjustNumericUpDown").Value = yAdjust;
+        Get<Button>(settings, closeButton).PerformClick();
+      }
     }
   }
 }
