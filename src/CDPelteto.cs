@@ -1053,7 +1053,7 @@ namespace CDPelteto
       if (richTextBox.SelectedText.Equals("")) return;
       DataObject dObj = new DataObject(DataFormats.Rtf, richTextBox.SelectedRtf);
       Clipboard.SetDataObject(dObj, true);
-      richTextBox.SelectedRtf="";      
+      richTextBox.SelectedText = "";
     }
     void HandleCopyToolStripMenuItemClick(object sender, EventArgs e)
     {
