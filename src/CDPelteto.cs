@@ -1115,6 +1115,7 @@ namespace CDPelteto
         catch(Exception ex)
         {
           statusLabel.Text = "Unable to open file: " + m_SaveFileName + " " + ex.Message;
+          m_SaveFileName = "";
           return;
         }
         
@@ -1127,6 +1128,7 @@ namespace CDPelteto
       int i;
       FileStream fileStream = File.OpenRead(m_SaveFileName);
       SoapFormatter soapFormatter = new SoapFormatter();
+      soapFormatter.Binder = new TemplateBinder();
       for (i = 0; i < m_CdsLabels.Length; i++)
       {
         ClearDataBindingsFromControls(i);
@@ -1222,21 +1224,21 @@ namespace CDPelteto
         }
         else if (m_RichTextBoxes[i].SelectionAlignment == HorizontalAlignment.Center)
         {
-          int x = (width / 2) - (s.Width / 2);
+          int x = xOffset + (width / 2) - (s.Width / 2);
           e.Graphics.DrawString(m_RichTextBoxes[i].Text, m_RichTextBoxes[i].Font, new SolidBrush(m_RichTextBoxes[i].ForeColor), new Point(x, yOffset));
         }
         else if (m_RichTextBoxes[i].SelectionAlignment == HorizontalAlignment.Right)
         {
-          int x = width - s.Width;
+          int x = xOffset + width - s.Width;
           e.Graphics.DrawString(m_RichTextBoxes[i].Text, m_RichTextBoxes[i].Font, new SolidBrush(m_RichTextBoxes[i].ForeColor), new Point(x, yOffset));
         }
 
         if (m_CDCheckboxes[i].Checked)
-          e.Graphics.DrawImage(cdImage, width + 12, yOffset - 1, 30, 14);
+          e.Graphics.DrawImage(cdImage, xOffset + width + 12, yOffset - 1, 30, 14);
         if (m_DVDCheckboxes[i].Checked)
-          e.Graphics.DrawImage(dvdImage, width + 12, yOffset - 1, 30, 14);
+          e.Graphics.DrawImage(dvdImage, xOffset + width + 12, yOffset - 1, 30, 14);
         if (m_BDCheckboxes[i].Checked)
-          e.Graphics.DrawImage(bdImage, width + 12, yOffset - 1, 30, 14);
+          e.Graphics.DrawImage(bdImage, xOffset + width + 12, yOffset - 1, 30, 14);
         
 
         yOffset += 47;
@@ -1327,9 +1329,10 @@ namespace CDPelteto
         {
           LoadLabelsFromFile();
         }
-        catch
+        catch(Exception ex)
         {
-          statusLabel.Text = "Unable to open file: " + m_SaveFileName;
+          statusLabel.Text = "Unable to open file: " + m_SaveFileName + " " + ex.Message;
+          m_SaveFileName = "";
         }
       }
     }

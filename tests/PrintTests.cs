@@ -40,7 +40,7 @@ namespace CDPelteto.Tests
     }
 
     [Fact]
-    public void PagePlacesLinesByAlignmentWithTheirMarksAndShiftsThemByTheYOffset()
+    public void PagePlacesLinesByAlignmentWithTheirMarksAndShiftsThemByTheOffsets()
     {
       Pelteto.PrinterSettingsStruct before = Pelteto.PrinterSettings;
       try
@@ -60,15 +60,21 @@ namespace CDPelteto.Tests
           int[] center = DarkBounds(page, left[2] + 40, left[2] + 80);
           int[] right = DarkBounds(page, left[2] + 87, left[2] + 127);
           Assert.InRange(left[0], 70, 85);
-          Assert.InRange((center[0] + center[1]) / 2, 215, 235);
-          Assert.InRange(right[1], 425, 450);
-          Assert.NotEqual(Color.White.ToArgb(), page.GetPixel(477, left[2] + 4).ToArgb());
-          Assert.Equal(Color.White.ToArgb(), page.GetPixel(477, center[2] + 4).ToArgb());
+          Assert.InRange((center[0] + center[1]) / 2, 290, 310);
+          Assert.InRange(right[1], 500, 525);
+          Assert.NotEqual(Color.White.ToArgb(), page.GetPixel(552, left[2] + 4).ToArgb());
+          Assert.Equal(Color.White.ToArgb(), page.GetPixel(552, center[2] + 4).ToArgb());
 
           Window.SetOffsets(0, 20);
           int[] moved = DarkBounds(DrawPage(form), 0, 150);
           Assert.Equal(left[2] + 20, moved[2]);
           Assert.Equal(left[0], moved[0]);
+
+          Window.SetOffsets(20, 0);
+          Bitmap shifted = DrawPage(form);
+          Assert.Equal(center[0] + 20, DarkBounds(shifted, left[2] + 40, left[2] + 80)[0]);
+          Assert.Equal(right[1] + 20, DarkBounds(shifted, left[2] + 87, left[2] + 127)[1]);
+          Assert.NotEqual(Color.White.ToArgb(), shifted.GetPixel(572, left[2] + 4).ToArgb());
         }
       }
       finally

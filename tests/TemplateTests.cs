@@ -1,13 +1,29 @@
 using System.Drawing;
+using System;
 using System.IO;
+using System.Reflection;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Soap;
 using System.Windows.Forms;
 using Xunit;
+using Pelteto = CDPelteto.CDPelteto;
 
 namespace CDPelteto.Tests
 {
   public class TemplateTests
   {
+    /// <summary>
+    /// A type that no template holds; it marks when a formatter creates it.
+    /// </summary>
+    [Serializable]
+    public class Probe : ISerializable
+    {
+      public static bool Created;
+      public Probe() { }
+      protected Probe(SerializationInfo info, StreamingContext context) { Created = true; }
+      public void GetObjectData(SerializationInfo info, StreamingContext context) { }
+    }
+
     private static string NewPath(string name)
     {
       string path = Path.Combine(Path.GetTempPath(), "cdpelteto-" + name + ".cds");
@@ -19,8 +35,9 @@ namespace CDPelteto.Tests
     public void SavedTemplateOpensWithItsLines()
     {
       string path = NewPath("save");
-      using (var form = Window.Open(path))
+      using (var form = Window.Open())
       {
+        typeof(Pelteto).GetField("m_SaveFileName", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, path);
         RichTextBox line = Window.Get<RichTextBox>(form, "richTextBox2");
         line.Text = "Holiday 2026";
         line.Font = new Font("Arial", 11F, FontStyle.Bold);
@@ -66,14 +83,29 @@ namespace CDPelteto.Tests
     }
 
     [Fact]
-    public void FileThatIsNotATemplateIsReported()
+    public void FileThatIsNotATemplateIsReportedAndNotSavedOver()
     {
       string path = NewPath("text");
       File.WriteAllText(path, "not a template");
       using (var form = Window.Open(path))
       {
-        Assert.Equal("Unable to open file: " + path, Window.Get<ToolStripStatusLabel>(form, "statusLabel").Text);
+        Assert.StartsWith("Unable to open file: " + path + " Data at the root level", Window.Get<ToolStripStatusLabel>(form, "statusLabel").Text);
         Assert.Equal("", Window.Get<RichTextBox>(form, "richTextBox0").Text);
+        Assert.Equal("", Window.Get<string>(form, "m_SaveFileName"));
+      }
+    }
+
+    [Fact]
+    public void FileWithAnotherTypeIsRefusedBeforeItIsCreated()
+    {
+      string path = NewPath("probe");
+      using (FileStream fileStream = File.Create(path))
+        new SoapFormatter().Serialize(fileStream, new object[] { new Probe() });
+      Probe.Created = false;
+      using (var form = Window.Open(path))
+      {
+        Assert.StartsWith("Unable to open file: " + path, Window.Get<ToolStripStatusLabel>(form, "statusLabel").Text);
+        Assert.False(Probe.Created);
       }
     }
 
