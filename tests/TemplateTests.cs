@@ -1,5 +1,5 @@
-using System.Drawing;
 using System;
+using System.Drawing;
 using System.IO;
 using System.Reflection;
 using System.Runtime.Serialization;
