@@ -1200,12 +1200,12 @@ namespace CDPelteto
     {
       e.PageSettings.PaperSize = new PaperSize("CD Pelteto Label", 600, 400);
       e.PageSettings.Margins = new Margins(75, 75, 81, 81);
-      System.IO.Stream stream = this.GetType().Assembly.GetManifestResourceStream("CDPelteto.image.mediaCDVector.wmf");
-      System.IO.Stream stream2 = this.GetType().Assembly.GetManifestResourceStream("CDPelteto.image.mediaDVDVector.wmf");
-      System.IO.Stream stream3 = this.GetType().Assembly.GetManifestResourceStream("CDPelteto.image.mediaBDVector.wmf");
-      Image cdImage = Image.FromStream(stream);
-      Image dvdImage = Image.FromStream(stream2);
-      Image bdImage = Image.FromStream(stream3);
+      Stream cdStream = this.GetType().Assembly.GetManifestResourceStream("CDPelteto.image.mediaCDVector.wmf");
+      Stream dvdStream = this.GetType().Assembly.GetManifestResourceStream("CDPelteto.image.mediaDVDVector.wmf");
+      Stream bdStream = this.GetType().Assembly.GetManifestResourceStream("CDPelteto.image.mediaBDVector.wmf");
+      Image cdImage = Image.FromStream(cdStream);
+      Image dvdImage = Image.FromStream(dvdStream);
+      Image bdImage = Image.FromStream(bdStream);
       e.Graphics.PageUnit = GraphicsUnit.Display;
 
       int xOffset = 75 - (int)e.PageSettings.HardMarginX;
